@@ -30,13 +30,13 @@ namespace Microsoft.Phone.Controls
 			}
 			catch (Exception ex)
 			{
-				var e = new NavigationFailedEventArgs(ex, source);
+				var e = new NavigationFailedEventArgs(ex);
 				NavigationFailed?.Invoke(this, e);
 				if (!e.Handled)
 					throw;
 				return false;
 			}
-			Navigated?.Invoke(this, new NavigationEventArgs(Content, source));
+			Navigated?.Invoke(this, new NavigationEventArgs());
 			return true;
 		}
 	}

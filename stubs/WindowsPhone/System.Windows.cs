@@ -136,18 +136,12 @@ namespace System.Windows.Media.Animation { }
 
 namespace System.Windows.Navigation
 {
-	public class NavigationEventArgs : EventArgs
-	{
-		public NavigationEventArgs(object content, Uri uri) { Content = content; Uri = uri; }
-		public object Content { get; }
-		public Uri Uri { get; }
-	}
+	public class NavigationEventArgs : EventArgs { }
 
 	public class NavigationFailedEventArgs : EventArgs
 	{
-		public NavigationFailedEventArgs(Exception ex, Uri uri) { Exception = ex; Uri = uri; }
+		public NavigationFailedEventArgs(Exception ex) { Exception = ex; }
 		public Exception Exception { get; }
-		public Uri Uri { get; }
 		public bool Handled { get; set; }
 	}
 
