@@ -3,7 +3,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Linq;
 using System.Xml.Linq;
 
 namespace System.Windows
@@ -36,7 +35,7 @@ namespace System.Windows
 
 	public class FrameworkElement : UIElement
 	{
-		internal Dictionary<string, object> Names = new Dictionary<string, object>();
+		internal readonly Dictionary<string, object> Names = new Dictionary<string, object>();
 		public FrameworkElement Parent { get; internal set; }
 
 		public object FindName(string name) { return Names.GetValueOrDefault(name); }
@@ -71,10 +70,8 @@ namespace System.Windows
 
 		public static void LoadComponent(object component, Uri resourceLocator)
 		{
-			var names = new Dictionary<string, object>();
+			var names = (component as FrameworkElement)?.Names ?? new Dictionary<string, object>();
 			Fill(component, Xaml(resourceLocator), component, names);
-			if (component is FrameworkElement f)
-				f.Names = names;
 		}
 
 		static void Fill(object o, XElement xaml, object component, Dictionary<string, object> names)
